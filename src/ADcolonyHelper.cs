@@ -1,0 +1,92 @@
+using UnityEngine;
+
+public class ADcolonyHelper : MonoBehaviour
+{
+    public int Adreward_num;
+    string appId = "YOUR_ADCOLONY_APP_ID";     // Application Identifier
+    string zoneString = "YOUR_ADCOLONY_ZONE_ID"; // Your Application Zone
+    string IOS_appId = "YOUR_ADCOLONY_IOS_APP_ID";     // Application Identifier
+    string IOS_zoneString = "YOUR_ADCOLONY_IOS_ZONE_ID"; // Your Application Zone
+    private static ADcolonyHelper instance = null;
+    public static ADcolonyHelper GetInstance
+    {
+        get
+        {
+            if (instance == null)
+            {
+                // Found lazily in the scene; logs and returns null when no ADcolonyHelper exists,
+                // so callers must check.
+                instance = FindObjectOfType(typeof(ADcolonyHelper)) as ADcolonyHelper;
+                if (instance == null)
+                {
+                    Debug.Log("Nothing" + instance);
+                    return null;
+                }
+
+            }
+            return instance;
+        }
+    }
+
+    void Start()
+    {
+        AdColony.Configure(
+
+			"1.2.8",
+            appId,
+            zoneString
+
+        );
+
+        // Set Events
+        AdColony.OnVideoStarted = OnVideoStarted;
+        // In this class, rewards are granted only from the finish callback.
+        AdColony.OnVideoFinished = OnVideoFinished;
+
+    }
+    void OnVideoStarted()
+    {
+        // Ad video started
+    }
+
+    void OnVideoFinished(bool ad_shown)
+    {
+        // The reward depends only on Adreward_num, which must be set before ShowVideoAdmob; values
+        // outside 1 to 5 grant nothing.
+        switch (Adreward_num) {
+            case 1:
+                GameScript.script._unityads.AdrewardMethod_Gold();
+                break;
+            case 2:
+                GameScript.script._unityads.AdrewardMethod_Dough();
+                break;
+            case 3:
+                GameScript.script._unityads.AdrewardMethod_produce();
+                break;
+            case 4:
+                GameScript.script._unityads.AdrewardMethod_sell();
+                break;
+            case 5:
+                GameScript.script._unityads.AdrewardMethod_mandoo();
+                break;
+            default:
+                break;
+        }
+    }
+
+
+
+   
+    
+        public void ShowVideoAdmob()
+    {
+        // With no video ready in this zone the player gets the no-connection notice from _unityads
+        // instead.
+        if (AdColony.IsVideoAvailable(zoneString))
+
+            AdColony.ShowVideoAd(zoneString);
+        else
+            GameScript.script._unityads.ADNotconnection();
+    }
+
+}

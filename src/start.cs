@@ -1,0 +1,39 @@
+using UnityEngine;
+
+public class start : MonoBehaviour
+{
+    public GameObject loading_pop;
+    private AudioSource menu_click;
+
+    /// <summary>
+    /// Fires when the collider on this object is clicked; the sound plays and the loading popup
+    /// appears before the synchronous scene load begins.
+    /// </summary>
+    private void OnMouseDown()
+    {
+        this.menu_click = base.GetComponent<AudioSource>();
+        this.menu_click.Play();
+        this.loading_pop.SetActive(true);
+        Application.LoadLevel("mandoo");
+    }
+
+    private void Start()
+    {
+        // "0" means sound on, and any other number mutes; a stored value that is not a number
+        // makes int.Parse throw.
+        string s = PlayerPrefs.GetString("Playersound", "0");
+        int num = int.Parse(s);
+        if (num == 0)
+        {
+            AudioListener.volume = 1f;
+        }
+        else
+        {
+            AudioListener.volume = 0f;
+        }
+    }
+
+    private void Update()
+    {
+    }
+}

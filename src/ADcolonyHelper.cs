@@ -55,19 +55,19 @@ public class ADcolonyHelper : MonoBehaviour
         // outside 1 to 5 grant nothing.
         switch (Adreward_num) {
             case 1:
-                GameScript.script._unityads.AdrewardMethod_Gold();
+                h.script._unityads.AdrewardMethod_Gold();
                 break;
             case 2:
-                GameScript.script._unityads.AdrewardMethod_Dough();
+                h.script._unityads.AdrewardMethod_Dough();
                 break;
             case 3:
-                GameScript.script._unityads.AdrewardMethod_produce();
+                h.script._unityads.AdrewardMethod_produce();
                 break;
             case 4:
-                GameScript.script._unityads.AdrewardMethod_sell();
+                h.script._unityads.AdrewardMethod_sell();
                 break;
             case 5:
-                GameScript.script._unityads.AdrewardMethod_mandoo();
+                h.script._unityads.AdrewardMethod_mandoo();
                 break;
             default:
                 break;
@@ -86,7 +86,7 @@ public class ADcolonyHelper : MonoBehaviour
 
             AdColony.ShowVideoAd(zoneString);
         else
-            GameScript.script._unityads.ADNotconnection();
+            h.script._unityads.ADNotconnection();
     }
 
 }

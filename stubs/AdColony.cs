@@ -1,0 +1,24 @@
+// Stand-in for the AdColony ad service (the fallback network): not the SDK, only the members that
+// src/ calls. A video is available and plays to the end; only a test's own call may say none.
+using System;
+
+public static class AdColony
+{
+    /// <summary>
+    /// For tests only: whether a video is available.
+    /// </summary>
+    public static bool available = true;
+
+    public static Action OnVideoStarted;
+    public static Action<bool> OnVideoFinished;
+
+    public static void Configure(string version, string appId, params string[] zoneIds) { }
+
+    public static bool IsVideoAvailable(string zoneId) { return available; }
+
+    public static void ShowVideoAd(string zoneId)
+    {
+        OnVideoStarted?.Invoke();
+        OnVideoFinished?.Invoke(true);
+    }
+}

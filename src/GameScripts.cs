@@ -16,6 +16,50 @@ public class h : MonoBehaviour
 }
 
 /// <summary>
+/// One reference per script that others reach through h.script, filled from the scene in Awake.
+/// </summary>
+public class GameScripts : MonoBehaviour
+{
+	public world _world;
+	public click _click;
+	public mandoo_stats _mandoo_stats;
+	public mandoo_stats_sub _mandoo_stats_sub;
+	public source_stats _source_stats;
+	public move _move;
+	public SetupVC _setupVC;
+	public QuestVC _questVC;
+	public DevelopVC _developVC;
+	public OrderVC _orderVC;
+	public UpgradeVC _upgradeVC;
+	public SubworkVC _subworkVC;
+	public UnityAdsHelper _unityads;
+	public ADcolonyHelper _AdcolonyHelper;
+	public EventVC _eventVC;
+	public Gold_getVC _Gold_getVC;
+
+	void Awake ()
+	{
+		h.script = this;
+		_world = Singleton<world>.GetInstance;
+		_click = Singleton<click>.GetInstance;
+		_mandoo_stats = Singleton<mandoo_stats>.GetInstance;
+		_mandoo_stats_sub = Singleton<mandoo_stats_sub>.GetInstance;
+		_source_stats = Singleton<source_stats>.GetInstance;
+		_move = Singleton<move>.GetInstance;
+		_setupVC = Singleton<SetupVC>.GetInstance;
+		_questVC = Singleton<QuestVC>.GetInstance;
+		_developVC = Singleton<DevelopVC>.GetInstance;
+		_orderVC = Singleton<OrderVC>.GetInstance;
+		_upgradeVC = Singleton<UpgradeVC>.GetInstance;
+		_subworkVC = Singleton<SubworkVC>.GetInstance;
+		_unityads = Singleton<UnityAdsHelper>.GetInstance;
+		_AdcolonyHelper = Singleton<ADcolonyHelper>.GetInstance;
+		_eventVC = Singleton<EventVC>.GetInstance;
+		_Gold_getVC = Singleton<Gold_getVC>.GetInstance;
+	}
+}
+
+/// <summary>
 /// Sellable dumpling.
 /// </summary>
 public class mandoo : MonoBehaviour

@@ -108,12 +108,11 @@ public class UnityAdsHelper : MonoBehaviour
     } 
 
     /// <summary>
-    /// This method also sets reward type 2, the same as dough, so a fallback ad grants by that
-    /// number rather than as a produce upgrade.
+    /// Reward type 3: hires an assistant.
     /// </summary>
     public void ShowRewardedAdProduce()
     {
-        h.script._AdcolonyHelper.Adreward_num = 2;
+        h.script._AdcolonyHelper.Adreward_num = 3;
 
         if (Advertisement.IsReady("rewardedVideo"))
         {
@@ -142,11 +141,11 @@ public class UnityAdsHelper : MonoBehaviour
     }
 
     /// <summary>
-    /// Reward type 3.
+    /// Reward type 4: hires a clerk.
     /// </summary>
     public void ShowRewardedAdSell()
     {
-        h.script._AdcolonyHelper.Adreward_num = 3;
+        h.script._AdcolonyHelper.Adreward_num = 4;
 
         if (Advertisement.IsReady("rewardedVideo"))
         {
@@ -175,18 +174,18 @@ public class UnityAdsHelper : MonoBehaviour
     }
 
     /// <summary>
-    /// Index of the mandoo whose grade the type 4 ad reward raises. It must be set before
+    /// Index of the mandoo whose grade the type 5 ad reward raises. It must be set before
     /// ShowRewardedAdMandoo runs.
     /// </summary>
     public int mandoo_numN;
 
 
     /// <summary>
-    /// Reward type 4: final grade-up for mandoo_arr[mandoo_numN].
+    /// Reward type 5: final grade-up for mandoo_arr[mandoo_numN].
     /// </summary>
     public void ShowRewardedAdMandoo()
     {
-        h.script._AdcolonyHelper.Adreward_num = 4;
+        h.script._AdcolonyHelper.Adreward_num = 5;
 
         if (Advertisement.IsReady("rewardedVideo"))
         {

@@ -251,14 +251,17 @@ public class JobTests
     public void gold_and_dough_ads_pay_and_a_skipped_or_failed_ad_pays_nothing()
     {
         using Game g = new Game();
-        g.w.dough_now = 51;
-        g.run("tap board", "tap btn_gold");
+        g.w.dough_now = 1;
+        g.run("tap board", "tap board", "tap dough_refill");
         Assert.Equal("100,000", h.script._Gold_getVC.text_gold.text);
-        Assert.Equal("150", h.script._Gold_getVC.text_refill_dough.text);
+        Assert.Equal("200", h.script._Gold_getVC.text_refill_dough.text);
 
         g.run("press UnityAdsHelper ShowRewardedAdDough");
         Assert.Equal(200, g.w.dough_now);
+        Assert.Equal("200/200", g.w.dough_text.text);
         Assert.False(g.find("gold_pop").activeSelf);
+        Assert.False(g.w.dough_warning.activeSelf);
+        Assert.False(g.w.dough_refill.activeSelf);
         g.run("press UnityAdsHelper ShowRewardedAdGold");
         Assert.Equal(5000 + 100000, g.w.gold);
         Assert.Contains("100000", g.popup);

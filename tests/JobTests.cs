@@ -205,6 +205,12 @@ public class JobTests
         Assert.Equal(1.05f, h.script._move.sell_rate_moveUp);
         Assert.Equal(1.025f, h.script._move.price_moveUp);
         Assert.Equal("2 / 4", h.script._questVC.quest_move.text);
+        g.dish(0).open_sell_price = 1000;
+        g.w.manjok_Downrate = 0;
+        g.batch();
+        g.run("tap mandoo_000(Clone)");
+        Assert.Equal(1025, g.w.gold);
+        g.w.gold = 0;
 
         g.run("press move move00");
         Assert.Equal(2, g.w.move0);

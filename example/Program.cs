@@ -73,11 +73,12 @@ public static class Program
     }
 
     /// <summary>
-    /// A UI button: the public method of a script on a shown object, with its number if it takes one.
+    /// A UI button of a shown panel: the script method it is bound to, with its number if it takes one.
     /// </summary>
     static void press(string[] word, TextWriter output)
     {
-        GameObject go = find(word[1]);
+        var button = Array.Find(Scenes.buttons, b => b.target == word[1] && Array.IndexOf(b.methods, word[2]) >= 0);
+        GameObject go = button.panel == null || find(button.panel) == null ? null : find(word[1]);
         foreach (MonoBehaviour b in go == null ? new MonoBehaviour[0] : go.GetComponents<MonoBehaviour>())
         {
             MethodInfo m = b.GetType().GetMethod(word[2], BindingFlags.Instance | BindingFlags.Public);
@@ -86,7 +87,7 @@ public static class Program
             Engine.Frame();
             return;
         }
-        output.WriteLine("no button " + word[2] + " on " + word[1]);
+        output.WriteLine("no button " + word[2] + " of " + word[1] + " is shown");
     }
 
     /// <summary>

@@ -58,6 +58,27 @@ public static class Scenes
     static readonly string[] shop_names = { "Home street", "Near the subway", "Near large corporations", "Shopping center in the city" };
 
     /// <summary>
+    /// The game scene's UI buttons: the panel each sits on, the object whose script it calls, and
+    /// the methods it is bound to.
+    /// </summary>
+    public static readonly (string panel, string target, string[] methods)[] buttons = {
+        ("order", "OrderVC", new[] { "buy_source10", "buy_source100" }),
+        ("develop", "mandoo_gradeUP", new[] { "gradeUP" }),
+        ("develop", "btn_info", new[] { "infoOpen" }),
+        ("develop_info", "info_close", new[] { "infoExit" }),
+        ("upgrade", "UpgradeVC", new[] { "upgrade_produce_rate", "upgrade_sell_rate", "upgrade_dough_num", "upgrade_manjok_rate",
+                                         "upgrade_blackmandoo_rate", "upgrade_subwork_rate" }),
+        ("quest", "QuestVC", new[] { "quest00_complete", "quest01_complete", "quest02_complete", "quest03_complete",
+                                     "quest04_complete", "quest05_complete", "quest06_complete", "quest07_complete",
+                                     "quest08_complete", "quest09_complete", "quest10_complete" }),
+        ("relocate", "move", new[] { "move00", "move01", "move02", "move03" }),
+        ("subwork", "SubworkVC", new[] { "btn_subwork" }),
+        ("setup", "SetupVC", new[] { "sound_Onoff", "Auto_Onoff" }),
+        ("gold_pop", "UnityAdsHelper", new[] { "ShowRewardedAdGold", "ShowRewardedAdDough" }),
+        ("system_pop", "system_ok", new[] { "exitpop" }),
+        ("tutorial", "tutorial_next", new[] { "exitpop" }) };
+
+    /// <summary>
     /// Makes Application.LoadLevel find both scenes.
     /// </summary>
     public static void register()

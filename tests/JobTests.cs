@@ -32,7 +32,7 @@ public class JobTests
         Assert.Equal("199/200", g.w.dough_text.text);
 
         g.w.gold = 1000000;
-        g.run("press mandoo_gradeUP gradeUP 1", "press OrderVC buy_source10 1");
+        g.run("tap btn_develop", "tap btn_order", "press mandoo_gradeUP gradeUP 1", "press OrderVC buy_source10 1");
         g.batch();
         int cabbage = g.count("mandoo_001(Clone)");
         Assert.Equal(175, g.w.dough_now);
@@ -140,7 +140,7 @@ public class JobTests
         g.run("tap btn_close", "tap btn_develop");
         Assert.True(h.script._mandoo_stats_sub.mandoo_alarm[2].activeSelf);
         Assert.True(g.source(0).warning.activeSelf);
-        g.run("press OrderVC buy_source10 0", "tap btn_close", "tap btn_develop");
+        g.run("tap btn_order", "press OrderVC buy_source10 0", "tap btn_close", "tap btn_develop");
         Assert.False(h.script._mandoo_stats_sub.mandoo_alarm[2].activeSelf);
         Assert.False(g.source(0).warning.activeSelf);
     }
@@ -180,7 +180,7 @@ public class JobTests
     {
         using Game g = new Game();
         g.w.gold = 2000;
-        g.run("press mandoo_gradeUP gradeUP 1");
+        g.run("tap btn_develop", "press mandoo_gradeUP gradeUP 1");
         Assert.Equal(1, h.script._questVC.quest_arr[0]);
         Assert.True(h.script._questVC.quest_alarm.activeSelf);
         Assert.True(h.script._questVC.Quest_button_alarm[0].activeSelf);
@@ -268,16 +268,16 @@ public class JobTests
         Assert.False(g.find("gold_pop").activeSelf);
         Assert.False(g.w.dough_warning.activeSelf);
         Assert.False(g.w.dough_refill.activeSelf);
-        g.run("press UnityAdsHelper ShowRewardedAdGold");
+        g.run("tap btn_gold", "press UnityAdsHelper ShowRewardedAdGold");
         Assert.Equal(5000 + 100000, g.w.gold);
         Assert.Contains("100000", g.popup);
         Assert.Equal(60, g.w.AD_delay);
 
         Advertisement.result = ShowResult.Skipped;
-        g.run("press UnityAdsHelper ShowRewardedAdGold");
+        g.run("tap btn_gold", "press UnityAdsHelper ShowRewardedAdGold");
         Assert.Contains("stopped", g.popup);
         Advertisement.result = ShowResult.Failed;
-        g.run("press UnityAdsHelper ShowRewardedAdGold");
+        g.run("tap btn_gold", "press UnityAdsHelper ShowRewardedAdGold");
         Assert.Contains("did not complete", g.popup);
         Assert.Equal(105000, g.w.gold);
     }
@@ -287,25 +287,23 @@ public class JobTests
     {
         using Game g = new Game();
         Advertisement.ready = false;
-        g.w.dough_now = 50;
-        g.run("press UnityAdsHelper ShowRewardedAdGold");
+        g.run("tap board", "tap btn_gold", "press UnityAdsHelper ShowRewardedAdGold");
         Assert.Equal(105000, g.w.gold);
-        g.run("press UnityAdsHelper ShowRewardedAdDough");
+        g.run("tap btn_gold", "press UnityAdsHelper ShowRewardedAdDough");
         Assert.Equal(200, g.w.dough_now);
-        g.run("press UnityAdsHelper ShowRewardedAdProduce");
+        g.run("wait 60", "tap btn_upgrade", "press UpgradeVC upgrade_produce_rate");
         Assert.Equal(2, g.w.produceLevel);
         Assert.Equal(1, g.w.sellLevel);
-        g.run("press UnityAdsHelper ShowRewardedAdSell");
+        g.run("wait 60", "press UpgradeVC upgrade_sell_rate");
         Assert.Equal(2, g.w.sellLevel);
         Assert.Equal(2, g.w.produceLevel);
         g.dish(0).grade = 5;
-        h.script._unityads.mandoo_numN = 0;
-        g.run("press UnityAdsHelper ShowRewardedAdMandoo");
+        g.run("wait 60", "tap btn_develop", "press mandoo_gradeUP gradeUP 0");
         Assert.Equal(6, g.dish(0).grade);
         Assert.Equal(2, g.w.sellLevel);
 
         AdColony.available = false;
-        g.run("press UnityAdsHelper ShowRewardedAdGold");
+        g.run("tap btn_gold", "press UnityAdsHelper ShowRewardedAdGold");
         Assert.Equal(105000, g.w.gold);
         Assert.Contains("internet connection", g.popup);
     }
@@ -409,6 +407,7 @@ public class JobTests
         g.w.gold = 20000000;
         g.batch();
         g.sell();
+        g.run("tap btn_develop", "tap btn_order", "tap btn_upgrade", "tap btn_relocate", "tap btn_subwork", "tap btn_quest", "tap btn_setup");
         g.run("press mandoo_gradeUP gradeUP 1", "press OrderVC buy_source100 3", "press UpgradeVC upgrade_produce_rate",
               "press UpgradeVC upgrade_dough_num", "press move move02", "press SubworkVC btn_subwork 5", "wait 5",
               "press QuestVC quest00_complete", "press SetupVC sound_Onoff");

@@ -10,7 +10,7 @@ public class RuleTests
     {
         using Game g = new Game();
         g.w.gold = 2000;
-        g.run("press mandoo_gradeUP gradeUP 1");
+        g.run("tap btn_develop", "press mandoo_gradeUP gradeUP 1");
         g.batch();
         Assert.Equal(14, g.count("mandoo_000(Clone)"));
         Assert.Equal(0, g.source(1).count);
@@ -34,11 +34,11 @@ public class RuleTests
     public void the_ad_cooldown_counts_down_once_a_second_and_a_new_ad_restarts_it()
     {
         using Game g = new Game();
-        g.run("press UnityAdsHelper ShowRewardedAdGold", "wait 30", "press UnityAdsHelper ShowRewardedAdGold", "wait 30");
+        g.run("tap btn_gold", "press UnityAdsHelper ShowRewardedAdGold", "wait 30", "tap btn_gold", "press UnityAdsHelper ShowRewardedAdGold", "wait 30");
         Assert.InRange(g.w.AD_delay, 29, 30);
 
         g.dish(0).grade = 5;
-        g.run("press mandoo_gradeUP gradeUP 0");
+        g.run("tap btn_develop", "press mandoo_gradeUP gradeUP 0");
         Assert.Equal(5, g.dish(0).grade);
         Assert.Contains(g.w.AD_delay + " seconds", g.popup);
         g.run("wait 31");
@@ -107,7 +107,7 @@ public class RuleTests
     {
         using Game g = new Game();
         g.w.gold = 600;
-        g.run("press SubworkVC btn_subwork 0", "wait 10", "press SubworkVC btn_subwork 0");
+        g.run("tap btn_subwork", "press SubworkVC btn_subwork 0", "wait 10", "press SubworkVC btn_subwork 0");
         Assert.Equal(300, g.w.gold);
         Assert.Equal(1, h.script._subworkVC.sub_work_arr[0].state);
         Assert.Equal("Working", h.script._subworkVC.sub_work_arr[0].text_button.text);

@@ -130,5 +130,4 @@ public static class Program
     {
         return Engine.objects.Find(go => go.name == name && go.activeInHierarchy);
     }
-
 }

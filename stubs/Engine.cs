@@ -138,7 +138,7 @@ namespace UnityEngine
         {
             c.game_object = go;
             go.components.Add(c);
-            if (c is MonoBehaviour b && live.Contains(go)) behaviours.Add(b);
+            if (c is MonoBehaviour b) behaviours.Add(b);
             if (!loading) call(c, "Awake");
         }
 

@@ -246,7 +246,7 @@ namespace UnityEngine
     /// </summary>
     public static class PlayerPrefs
     {
-        static string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "mandoo", "PlayerPrefs.json");
+        static string file = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "mandoo", "PlayerPrefs.json");
         static Dictionary<string, string> values;
 
         /// <summary>

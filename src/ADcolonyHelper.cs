@@ -51,8 +51,9 @@ public class ADcolonyHelper : MonoBehaviour
 
     void OnVideoFinished(bool ad_shown)
     {
-        // The reward depends only on Adreward_num, which must be set before ShowVideoAdmob; values
-        // outside 1 to 5 grant nothing.
+        // A video that was not shown to the end grants nothing. Otherwise the reward depends on
+        // Adreward_num, which must be set before ShowVideoAdmob; values outside 1 to 5 grant nothing.
+        if (!ad_shown) return;
         switch (Adreward_num) {
             case 1:
                 h.script._unityads.AdrewardMethod_Gold();

@@ -18,6 +18,7 @@ public sealed class Game : IDisposable
         Advertisement.ready = true;
         Advertisement.result = ShowResult.Finished;
         AdColony.available = true;
+        AdColony.shown = true;
         Program.start();
         if (tap_start) run("tap start");
     }

@@ -302,6 +302,10 @@ public class JobTests
         Assert.Equal(6, g.dish(0).grade);
         Assert.Equal(2, g.w.sellLevel);
 
+        AdColony.shown = false;
+        g.run("tap btn_gold", "press UnityAdsHelper ShowRewardedAdGold");
+        Assert.Equal(105000, g.w.gold);
+
         AdColony.available = false;
         g.run("tap btn_gold", "press UnityAdsHelper ShowRewardedAdGold");
         Assert.Equal(105000, g.w.gold);

@@ -11,9 +11,9 @@ public class start : MonoBehaviour
     /// </summary>
     private void OnMouseDown()
     {
-        this.menu_click = base.GetComponent<AudioSource>();
-        this.menu_click.Play();
-        this.loading_pop.SetActive(true);
+        menu_click = GetComponent<AudioSource>();
+        menu_click.Play();
+        loading_pop.SetActive(true);
         Application.LoadLevel("mandoo");
     }
 
@@ -21,9 +21,7 @@ public class start : MonoBehaviour
     {
         // "0" means sound on, and any other number mutes; a stored value that is not a number
         // makes int.Parse throw.
-        string s = PlayerPrefs.GetString("Playersound", "0");
-        int num = int.Parse(s);
-        if (num == 0)
+        if (int.Parse(PlayerPrefs.GetString("Playersound", "0")) == 0)
         {
             AudioListener.volume = 1f;
         }

@@ -3,10 +3,6 @@ using UnityEngine.Advertisements;
 
 public class event_bustVC : MonoBehaviour
 {
-	public event_bustVC ()
-	{
-	}
-
 	/// <summary>
 	/// Tapping the icon starts the boost at once. It resets the batch counter that
 	/// check_sellCompletion uses for its own start.

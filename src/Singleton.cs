@@ -22,22 +22,22 @@ public class Singleton<T> : MonoBehaviour where T : MonoBehaviour
         get
         {
             //값이 들어오지 않은것이 확인되면 값을 넣어줌
-            if (Singleton<T>.instance == null)
+            if (instance == null)
             {
                 // FindObjectOfType scans the scene, so its cost is paid only when the cache is
                 // empty.
-                Singleton<T>.instance = FindObjectOfType(typeof(T)) as T;
+                instance = FindObjectOfType(typeof(T)) as T;
                 //T형식으로 instance에 불러옴
 
                 //인스턴스가 값이 제대로 들어왔는지 확인하기 위함
-                if (Singleton<T>.instance == null)
+                if (instance == null)
                 {
                     Debug.Log("Nothing" + typeof(T).ToString());
                     return null;
                 }
             }
 
-            return Singleton<T>.instance;
+            return instance;
         }
     }
 

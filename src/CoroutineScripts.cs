@@ -58,7 +58,7 @@ public class CoroutineScripts : MonoBehaviour
             randomX = UnityEngine.Random.Range(-2.08f, 1.94f);
             randomY = UnityEngine.Random.Range(-2.68f, 0.2f);
             yield return new WaitForSeconds(randomTime1);
-            st = Instantiate(steam, new Vector3(randomX, randomY, 99.2f), Quaternion.identity) as GameObject;
+            st = Instantiate(steam, new Vector3(randomX, randomY, 99.2f), Quaternion.identity);
 
         }
     }
@@ -104,17 +104,17 @@ public class CoroutineScripts : MonoBehaviour
                 // Depth follows height: z = randomY2 / 20 + 99.7, so y 0.43 gives 99.7215 and y
                 // 1.52 gives 99.776. Parts of one figure differ by 0.001 in z, emotion lowest and
                 // shadow highest, to keep their stacking fixed.
-                st = Instantiate(minimeeemo, new Vector3(randomX2, randomY2 + 1.059f, randomY2 / 20 + 99.7f - 0.003f), Quaternion.identity) as GameObject;
+                st = Instantiate(minimeeemo, new Vector3(randomX2, randomY2 + 1.059f, randomY2 / 20 + 99.7f - 0.003f), Quaternion.identity);
             }
             
-            st = Instantiate(minimeehead, new Vector3(randomX2, randomY2 + 0.629f, randomY2 / 20 + 99.7f - 0.002f), Quaternion.identity) as GameObject;
+            st = Instantiate(minimeehead, new Vector3(randomX2, randomY2 + 0.629f, randomY2 / 20 + 99.7f - 0.002f), Quaternion.identity);
             
 
-            st = Instantiate(minimeebody, new Vector3(randomX2, randomY2 + 0.206f, randomY2 / 20 + 99.7f - 0.001f), Quaternion.identity) as GameObject;
+            st = Instantiate(minimeebody, new Vector3(randomX2, randomY2 + 0.206f, randomY2 / 20 + 99.7f - 0.001f), Quaternion.identity);
             
-            st = Instantiate(minimeeleg, new Vector3(randomX2, randomY2, randomY2 / 20 + 99.7f), Quaternion.identity) as GameObject;
+            st = Instantiate(minimeeleg, new Vector3(randomX2, randomY2, randomY2 / 20 + 99.7f), Quaternion.identity);
             
-            st = Instantiate(minimee_shadow, new Vector3(randomX2, randomY2 - 0.13f, randomY2 / 20 + 99.7f + 0.001f), Quaternion.identity) as GameObject;
+            st = Instantiate(minimee_shadow, new Vector3(randomX2, randomY2 - 0.13f, randomY2 / 20 + 99.7f + 0.001f), Quaternion.identity);
         }
     }
 

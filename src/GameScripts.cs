@@ -82,8 +82,8 @@ public class mandoo : MonoBehaviour
 		check_sellcount (mandoo_num); // sellcount ++ 추가
 
 		//판매 오브젝트 판매 이펙트
-		inst = Instantiate (h.script._world.effect_coins, new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y, 99f), Quaternion.identity) as GameObject; 
-		inst = Instantiate (h.script._world.effect_price, new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y, 99f), Quaternion.identity) as GameObject;
+		inst = Instantiate (h.script._world.effect_coins, new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y, 99f), Quaternion.identity); 
+		inst = Instantiate (h.script._world.effect_price, new Vector3 (gameObject.transform.position.x, gameObject.transform.position.y, 99f), Quaternion.identity);
 
 		Destroy (gameObject);
 

@@ -187,7 +187,7 @@ public class QuestVC : MonoBehaviour
 			// with the reward.
 			h.script._world.gold += 100000;
 			h.script._world.UpdateHUD();
-			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity) as GameObject;
+			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity);
 			h.script._world.selevration_sound();	
 			h.script._world.systemgold();
 			h.script._world.system_text.text = "Quest completed.\nYou earned $<color=cyan>100,000</color>";
@@ -258,7 +258,7 @@ public class QuestVC : MonoBehaviour
 
 			h.script._world.gold += 5000000;
 			h.script._world.UpdateHUD();
-			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity) as GameObject;
+			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity);
 			h.script._world.selevration_sound();	
 			h.script._world.systemgold();
 			h.script._world.system_text.text = "Quest completed.\nYou earned $<color=cyan>5,000,000</color>";
@@ -342,7 +342,7 @@ public class QuestVC : MonoBehaviour
 			// refreshed here.
 			h.script._source_stats.source_arr[39].count += 2000;
 			
-			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity) as GameObject;
+			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity);
 			h.script._world.selevration_sound();	
 			h.script._world.systemgold();
 			h.script._world.system_text.text = "Quest completed.\nGolden cube +<color=cyan>2,000</color>";
@@ -388,7 +388,7 @@ public class QuestVC : MonoBehaviour
 
 		
 		h.script._developVC.check_sourceAlarm();
-		h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity) as GameObject;
+		h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity);
 		h.script._world.selevration_sound();	
 		h.script._world.systemgold();
 		h.script._world.system_text.text = "<color=#00FFFFFF>"+h.script._mandoo_stats.mandoo_arr[n].name+"</color>\nDevelopment complete.\nPlease purchase the necessary ingredients.";
@@ -423,7 +423,7 @@ public class QuestVC : MonoBehaviour
 	{
 		if( h.script._world.produceLevel <= 18)
 		{
-			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity) as GameObject;
+			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity);
 			h.script._world.selevration_sound();	
 			
 			h.script._world.produce_rate += 0.03f;
@@ -446,7 +446,7 @@ public class QuestVC : MonoBehaviour
 		{
 			
 			
-			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity) as GameObject;
+			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity);
 			h.script._world.selevration_sound();	
 			
 			h.script._world.produce_rate += 0.03f;
@@ -461,7 +461,7 @@ public class QuestVC : MonoBehaviour
 		{
 			
 			
-			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity) as GameObject;
+			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity);
 			h.script._world.selevration_sound();	
 			
 			h.script._world.produce_rate += 0.03f;
@@ -479,7 +479,7 @@ public class QuestVC : MonoBehaviour
 	{
 		if( h.script._world.sellLevel <= 18)
 		{
-			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity) as GameObject;
+			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity);
 			h.script._world.selevration_sound();	
 			
 			h.script._world.sell_rate += 0.003f;
@@ -500,7 +500,7 @@ public class QuestVC : MonoBehaviour
 		{
 			
 			
-			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity) as GameObject;
+			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity);
 			h.script._world.selevration_sound();	
 			
 			h.script._world.sell_rate += 0.003f;
@@ -515,7 +515,7 @@ public class QuestVC : MonoBehaviour
 		{
 			
 			
-			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity) as GameObject;
+			h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity);
 			h.script._world.selevration_sound();	
 			
 			h.script._world.sell_rate += 0.003f;

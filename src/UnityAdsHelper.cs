@@ -326,7 +326,7 @@ public class UnityAdsHelper : MonoBehaviour
 
         // The celebration effect is spawned at a fixed world position and stored as the current
         // production object.
-        h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity) as GameObject;
+        h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0, 0, 89), Quaternion.identity);
         h.script._world.selevration_sound();
         h.script._world.AD_delayStart();
     }

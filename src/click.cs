@@ -258,59 +258,59 @@ public class click : MonoBehaviour {
 			switch (k) //바닥 y좌표 -2.15(3개), -1.38(4개), -0.61(4개), 0.13(3개)
 			{
 				case 1:
-					production = Instantiate( tmpmanoo[i], new Vector3(1.06f, -2.15f, 99.27f), Quaternion.identity) as GameObject;
+					production = Instantiate( tmpmanoo[i], new Vector3(1.06f, -2.15f, 99.27f), Quaternion.identity);
 					sellmanoo_inst.Add(production);
 					break;
 				case 2:
-					production = Instantiate( tmpmanoo[i], new Vector3(0f, -2.15f, 99.26f), Quaternion.identity) as GameObject;
+					production = Instantiate( tmpmanoo[i], new Vector3(0f, -2.15f, 99.26f), Quaternion.identity);
 					sellmanoo_inst.Add(production);
 					break;
 				case 3:
-					production = Instantiate( tmpmanoo[i], new Vector3(-1.06f, -2.15f, 99.25f), Quaternion.identity) as GameObject;
+					production = Instantiate( tmpmanoo[i], new Vector3(-1.06f, -2.15f, 99.25f), Quaternion.identity);
 					sellmanoo_inst.Add(production);
 					break;
 				case 4:
-					production = Instantiate( tmpmanoo[i], new Vector3(1.61f, -1.38f, 99.37f), Quaternion.identity) as GameObject;
+					production = Instantiate( tmpmanoo[i], new Vector3(1.61f, -1.38f, 99.37f), Quaternion.identity);
 					sellmanoo_inst.Add(production);
 					break;
 				case 5:
-					production = Instantiate( tmpmanoo[i], new Vector3(0.54f, -1.38f, 99.36f), Quaternion.identity) as GameObject;
+					production = Instantiate( tmpmanoo[i], new Vector3(0.54f, -1.38f, 99.36f), Quaternion.identity);
 					sellmanoo_inst.Add(production);
 					break;
 				case 6:
-					production = Instantiate( tmpmanoo[i], new Vector3(-0.57f, -1.38f, 99.35f), Quaternion.identity) as GameObject;
+					production = Instantiate( tmpmanoo[i], new Vector3(-0.57f, -1.38f, 99.35f), Quaternion.identity);
 					sellmanoo_inst.Add(production);
 					break;
 				case 7:
-					production = Instantiate( tmpmanoo[i], new Vector3(-1.66f, -1.38f, 99.34f), Quaternion.identity) as GameObject;
+					production = Instantiate( tmpmanoo[i], new Vector3(-1.66f, -1.38f, 99.34f), Quaternion.identity);
 					sellmanoo_inst.Add(production);
 					break;
 				case 8:
-					production = Instantiate( tmpmanoo[i], new Vector3(1.61f, -0.61f, 99.47f), Quaternion.identity) as GameObject;
+					production = Instantiate( tmpmanoo[i], new Vector3(1.61f, -0.61f, 99.47f), Quaternion.identity);
 					sellmanoo_inst.Add(production);
 					break;
 				case 9:
-					production = Instantiate( tmpmanoo[i], new Vector3(0.54f, -0.61f, 99.46f), Quaternion.identity) as GameObject;
+					production = Instantiate( tmpmanoo[i], new Vector3(0.54f, -0.61f, 99.46f), Quaternion.identity);
 					sellmanoo_inst.Add(production);
 					break;
 				case 10:
-					production = Instantiate( tmpmanoo[i], new Vector3(-0.57f, -0.61f, 99.45f), Quaternion.identity) as GameObject;
+					production = Instantiate( tmpmanoo[i], new Vector3(-0.57f, -0.61f, 99.45f), Quaternion.identity);
 					sellmanoo_inst.Add(production);
 					break;
 				case 11:
-					production = Instantiate( tmpmanoo[i], new Vector3(-1.66f, -0.61f, 99.44f), Quaternion.identity) as GameObject;
+					production = Instantiate( tmpmanoo[i], new Vector3(-1.66f, -0.61f, 99.44f), Quaternion.identity);
 					sellmanoo_inst.Add(production);
 					break;
 				case 12:
-					production = Instantiate( tmpmanoo[i], new Vector3(1.06f, 0.13f, 99.57f), Quaternion.identity) as GameObject;
+					production = Instantiate( tmpmanoo[i], new Vector3(1.06f, 0.13f, 99.57f), Quaternion.identity);
 					sellmanoo_inst.Add(production);
 					break;
 				case 13:
-					production = Instantiate( tmpmanoo[i], new Vector3(0f, 0.13f, 99.56f), Quaternion.identity) as GameObject;
+					production = Instantiate( tmpmanoo[i], new Vector3(0f, 0.13f, 99.56f), Quaternion.identity);
 					sellmanoo_inst.Add(production);
 					break;
 				case 14:
-					production = Instantiate( tmpmanoo[i], new Vector3(-1.06f, 0.13f, 99.55f), Quaternion.identity) as GameObject;
+					production = Instantiate( tmpmanoo[i], new Vector3(-1.06f, 0.13f, 99.55f), Quaternion.identity);
 					sellmanoo_inst.Add(production);
 					break;
 			}
@@ -385,7 +385,7 @@ public class click : MonoBehaviour {
 			h.script._click.sellcount=14;
 			// production is reused for the steam effect, so after this it no longer refers to the
 			// last placed dumpling.
-			production = Instantiate(effect_steam, new Vector3(0f, 0f, 99f), Quaternion.identity) as GameObject; //김뿍뿍
+			production = Instantiate(effect_steam, new Vector3(0f, 0f, 99f), Quaternion.identity); //김뿍뿍
 		}
 
 	}

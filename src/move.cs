@@ -231,7 +231,7 @@ public class move : MonoBehaviour
             h.script._world.UpdateHUD();
             // The celebration is stored in h.script._click.production; z = 89 sets its depth in
             // front of the camera.
-            h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0f, 0f, 89f), Quaternion.identity) as GameObject;
+            h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0f, 0f, 89f), Quaternion.identity);
             h.script._world.selevration_sound();
             system_pop.gameObject.SetActive(true);
             system_text.text = "<color=cyan>Near the subway</color>\nIt moved place.\nApply the following effects.\nSales speed + 5%\nProfits + 2%";
@@ -294,7 +294,7 @@ public class move : MonoBehaviour
         {
             h.script._world.gold -= price02;
             h.script._world.UpdateHUD();
-            h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0f, 0f, 89f), Quaternion.identity) as GameObject;
+            h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0f, 0f, 89f), Quaternion.identity);
             h.script._world.selevration_sound();
             system_pop.gameObject.SetActive(true);
             // The popup text states the same percentages that effect_move applies for location 2.
@@ -355,7 +355,7 @@ public class move : MonoBehaviour
         {
             h.script._world.gold -= price03;
             h.script._world.UpdateHUD();
-            h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0f, 0f, 89f), Quaternion.identity) as GameObject;
+            h.script._click.production = Instantiate(h.script._world.effect_selebration, new Vector3(0f, 0f, 89f), Quaternion.identity);
             h.script._world.selevration_sound();
             system_pop.gameObject.SetActive(true);
             // Must stay in step with the location 3 multipliers in effect_move.

@@ -22,8 +22,8 @@ public class OrderVC : MonoBehaviour
 		for(int i =0 ; i<source_count.Length; i++)
 		{			
 			source_name[i].text = h.script._source_stats.source_nametext[i];
-			source_price[i].text = Currency.currency((long)h.script._source_stats.source_arr[i].price);
-			source_count[i].text = Currency.currency((long)h.script._source_stats.source_arr[i].count);
+			source_price[i].text = Currency.currency(h.script._source_stats.source_arr[i].price);
+			source_count[i].text = Currency.currency(h.script._source_stats.source_arr[i].count);
 
 		}
 	}
@@ -59,7 +59,7 @@ public class OrderVC : MonoBehaviour
 				h.script._world.gold -= h.script._source_stats.source_arr[n].price*100;
 				
 				h.script._world.UpdateHUD();
-				source_count[n].text = Currency.currency((long)h.script._source_stats.source_arr[n].count);
+				source_count[n].text = Currency.currency(h.script._source_stats.source_arr[n].count);
 
 
 			}
@@ -97,7 +97,7 @@ public class OrderVC : MonoBehaviour
 				h.script._world.gold -= h.script._source_stats.source_arr[n].price*300;
 				
 				h.script._world.UpdateHUD();
-				source_count[n].text = Currency.currency((long)h.script._source_stats.source_arr[n].count);
+				source_count[n].text = Currency.currency(h.script._source_stats.source_arr[n].count);
 				
 				
 			}

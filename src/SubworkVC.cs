@@ -75,7 +75,7 @@ public class SubworkVC : MonoBehaviour
     /// </summary>
     public void check_subwork_reward(){
         for (int i= 0; i<12; i++ ){
-            h.script._subworkVC.sub_work_arr[i].text_reward.text = Currency.currency  (Mathf.FloorToInt(h.script._subworkVC.sub_work_arr[i].reward * h.script._subworkVC.subwork_upgrade_rate)).ToString();
+            h.script._subworkVC.sub_work_arr[i].text_reward.text = Currency.currency  (Mathf.FloorToInt(h.script._subworkVC.sub_work_arr[i].reward * h.script._subworkVC.subwork_upgrade_rate));
         }       
     }
 

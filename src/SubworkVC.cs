@@ -184,10 +184,10 @@ public class SubworkVC : MonoBehaviour
 
         // Hours, minutes and seconds are taken from the float cast to int, so any fraction is
         // dropped. The extra % 60 changes nothing.
-        int asub = (int)h.script._subworkVC.sub_work_arr[n].timerate / 3600;
-        int bsub = (int)h.script._subworkVC.sub_work_arr[n].timerate % 3600 / 60;
-        int csub = (int)h.script._subworkVC.sub_work_arr[n].timerate % 3600 % 60 % 60;
-        h.script._subworkVC.sub_work_arr[n].text_time.text = asub.ToString("00") + ":" + bsub.ToString("00") + ":" + csub.ToString("00");
+        int hours = (int)h.script._subworkVC.sub_work_arr[n].timerate / 3600;
+        int minutes = (int)h.script._subworkVC.sub_work_arr[n].timerate % 3600 / 60;
+        int seconds = (int)h.script._subworkVC.sub_work_arr[n].timerate % 3600 % 60 % 60;
+        h.script._subworkVC.sub_work_arr[n].text_time.text = hours.ToString("00") + ":" + minutes.ToString("00") + ":" + seconds.ToString("00");
     }
 
     /// <summary>

@@ -30,7 +30,7 @@ public class CoroutineScripts : MonoBehaviour
     public System.Collections.Generic.List<Sprite> minimeeemo_list = new System.Collections.Generic.List<Sprite>();
 
 
-    private int randombody;
+    private int randomIndex;
 
 
     public GameObject head;
@@ -85,21 +85,21 @@ public class CoroutineScripts : MonoBehaviour
             // 각각 생성
 
 
-            randombody = UnityEngine.Random.Range(0, 17);
+            randomIndex = UnityEngine.Random.Range(0, 17);
             // Integer Random.Range excludes its upper bound, so the head and body lists need at
             // least 17 sprites, legs 14 and emotions 3.
-            head.GetComponent<SpriteRenderer>().sprite = minimeehead_list[randombody];
-            randombody = UnityEngine.Random.Range(0, 17);
-            body.GetComponent<SpriteRenderer>().sprite = minimeebody_list[randombody];
-            randombody = UnityEngine.Random.Range(0, 14);
-            leg.GetComponent<SpriteRenderer>().sprite = minimeeleg_list[randombody];
+            head.GetComponent<SpriteRenderer>().sprite = minimeehead_list[randomIndex];
+            randomIndex = UnityEngine.Random.Range(0, 17);
+            body.GetComponent<SpriteRenderer>().sprite = minimeebody_list[randomIndex];
+            randomIndex = UnityEngine.Random.Range(0, 14);
+            leg.GetComponent<SpriteRenderer>().sprite = minimeeleg_list[randomIndex];
             
-            randombody = UnityEngine.Random.Range(0, 3);
-            emo.GetComponent<SpriteRenderer>().sprite = minimeeemo_list[randombody];
+            randomIndex = UnityEngine.Random.Range(0, 3);
+            emo.GetComponent<SpriteRenderer>().sprite = minimeeemo_list[randomIndex];
 
             // Yields 0 or 1, so an emotion is added about half the time.
-            randombody = UnityEngine.Random.Range(0, 2);
-            if (randombody == 0)
+            randomIndex = UnityEngine.Random.Range(0, 2);
+            if (randomIndex == 0)
             {
                 // Depth follows height: z = randomY2 / 20 + 99.7, so y 0.43 gives 99.7215 and y
                 // 1.52 gives 99.776. Parts of one figure differ by 0.001 in z, emotion lowest and

@@ -52,7 +52,7 @@ public class ADcolonyHelper : MonoBehaviour
     void OnVideoFinished(bool ad_shown)
     {
         // A video that was not shown to the end grants nothing. Otherwise the reward depends on
-        // Adreward_num, which must be set before ShowVideoAdmob; values outside 1 to 5 grant nothing.
+        // Adreward_num, which must be set before ShowVideoAd; values outside 1 to 5 grant nothing.
         if (!ad_shown) return;
         switch (Adreward_num) {
             case 1:
@@ -79,7 +79,7 @@ public class ADcolonyHelper : MonoBehaviour
 
    
     
-        public void ShowVideoAdmob()
+        public void ShowVideoAd()
     {
         // With no video ready in this zone the player gets the no-connection notice from _unityads
         // instead.

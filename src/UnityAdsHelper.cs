@@ -47,7 +47,7 @@ public class UnityAdsHelper : MonoBehaviour
         }
         else
         {
-            h.script._AdcolonyHelper.ShowVideoAdmob();
+            h.script._AdcolonyHelper.ShowVideoAd();
         }       
     }
     /// <summary>
@@ -86,7 +86,7 @@ public class UnityAdsHelper : MonoBehaviour
         }
         else
         {
-            h.script._AdcolonyHelper.ShowVideoAdmob();
+            h.script._AdcolonyHelper.ShowVideoAd();
         }
     }
     void HandleShowResultDough(UnityEngine.Advertisements.ShowResult result)
@@ -121,7 +121,7 @@ public class UnityAdsHelper : MonoBehaviour
         }
         else
         {
-            h.script._AdcolonyHelper.ShowVideoAdmob();
+            h.script._AdcolonyHelper.ShowVideoAd();
         }
     }
     void HandleShowResultProduce(UnityEngine.Advertisements.ShowResult result)
@@ -154,7 +154,7 @@ public class UnityAdsHelper : MonoBehaviour
         }
         else
         {
-            h.script._AdcolonyHelper.ShowVideoAdmob();
+            h.script._AdcolonyHelper.ShowVideoAd();
         }
     }
     void HandleShowResultSell(UnityEngine.Advertisements.ShowResult result)
@@ -194,7 +194,7 @@ public class UnityAdsHelper : MonoBehaviour
         }
         else
         {
-            h.script._AdcolonyHelper.ShowVideoAdmob();
+            h.script._AdcolonyHelper.ShowVideoAd();
         }
     }
     void HandleShowResultMandoo(UnityEngine.Advertisements.ShowResult result)

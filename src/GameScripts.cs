@@ -178,8 +178,6 @@ public class mandoo : MonoBehaviour
 		// Grade progress counts only regular kinds (0 to 41) below grade 5, and stops at maxcount.
 		if (n <= 41 && h.script._mandoo_stats.mandoo_arr [n].sellcount < h.script._mandoo_stats.mandoo_arr [n].maxcount && h.script._mandoo_stats.mandoo_arr [n].grade < 5) {
 			h.script._mandoo_stats.mandoo_arr [n].sellcount += 1; 
-			// If these are ints, the division rounds down, so the bar stays empty until sellcount
-			// reaches maxcount.
 			h.script._mandoo_stats_sub.mandoo_grade_gage_arr [n].grade_gage_bar.fillAmount = h.script._mandoo_stats.mandoo_arr [n].sellcount / h.script._mandoo_stats.mandoo_arr [n].maxcount; //만두 진행도(등급별로)
 			h.script._mandoo_stats_sub.mandoo_grade_gage_arr [n].grade_gage_text.text = h.script._mandoo_stats.mandoo_arr [n].sellcount + " / " + (int)h.script._mandoo_stats.mandoo_arr [n].maxcount;
 		}

@@ -396,8 +396,6 @@ public class QuestVC : MonoBehaviour
 		h.script._mandoo_stats_sub.gradeUPbutton_text_arr[n].button_text_object.SetActive(true);
 		h.script._mandoo_stats_sub.mandoo_grade_gage_arr[n].grade_gage.SetActive(true);
 
-		// If sellcount and maxcount are both integer types this is integer division and the bar
-		// stays at 0 until full.
 		h.script._mandoo_stats_sub.mandoo_grade_gage_arr[n].grade_gage_bar.fillAmount = h.script._mandoo_stats.mandoo_arr[n].sellcount / h.script._mandoo_stats.mandoo_arr[n].maxcount;
 		h.script._mandoo_stats_sub.mandoo_grade_gage_arr[n].grade_gage_text.text = h.script._mandoo_stats.mandoo_arr[n].sellcount +" / "+(int)h.script._mandoo_stats.mandoo_arr[n].maxcount;
 

@@ -54,7 +54,7 @@ public class mandoo_stats_sub : MonoBehaviour
         public GameObject star06;
     }
     /// <summary>
-    /// Stars are only switched on by the shown code, never off.
+    /// Stars are only ever switched on, never off.
     /// </summary>
     public mandoo_GradeStar[] mandoo_GradeStar_arr;
 
